@@ -24,8 +24,7 @@ namespace TicTacToe
             var rnd = new Random();
             // Random.Next's upper bound is exclusive, so the index is always within the list; if
             // no cell is '-', the count is 0 and indexing the empty list throws.
-            int first = rnd.Next(0,aryMove.Count);
-            return aryMove[first];
+            return aryMove[rnd.Next(0,aryMove.Count)];
         }
 
         private List<Move> FindAllMove(char[,] matrix)
